@@ -1,0 +1,1 @@
+<%@ WebService Language="c#" Codebehind="WSPurchaseOrder.cs" Class="NetAdventureBuilder.WS.WSPurchaseOrder" %>
