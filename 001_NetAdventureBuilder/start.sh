@@ -6,5 +6,6 @@ sed "s#@ROOT@#$here/src#" "$here/nginx.conf" > "$run/nginx.conf"
 cd "$here/src"
 fastcgi-mono-server4 /applications=/:"$here/src" /socket=tcp:127.0.0.1:9765 &
 nginx -p "$run" -c "$run/nginx.conf" -g "daemon off;" &
-trap 'kill $(jobs -p); wait; rm -rf "$run"; exit' INT TERM EXIT
+trap 'kill $(jobs -p); wait; rm -rf "$run"' EXIT
+trap exit INT TERM
 wait

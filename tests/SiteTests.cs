@@ -33,7 +33,7 @@ namespace NetAdventureBuilder.Tests
 			Assert.Equal(OrderStatus.PENDING, ws.getOrderStatus(first));
 			Assert.Equal(OrderStatus.COMPLETED, ws.getOrderStatus(other));
 		}
-	
+
 		[Fact]
 		public void HomePageLeadsToEachCategoryAndToTracking()
 		{
