@@ -32,6 +32,10 @@ namespace NetAdventureBuilder.Tests
 			AdventureDL again = new AdventureDL();
 			again.FillAdventuresByCategory("PACK-2");
 			Assert.Equal(99, again.DSet.Package.FindByPackageIDLocale("PACK-2", "en-US").Price);
+
+			// A store that can't be read is an error, not an empty catalogue that a commit would save over it
+			Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(dir, "empty")).FullName;
+			Assert.Throws<FileNotFoundException>(() => new AdventureDL().FillCategoryList());
 		}
 	}
 }

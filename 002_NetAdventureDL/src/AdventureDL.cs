@@ -26,19 +26,13 @@ namespace NetAdventureDL
 		}
 		public void FillCategoryList()
 		{
-			try
-			{
-				DSetAdventure.ReadXml(FileStorage);
-			}
-			catch {}
+			DSetAdventure.Clear();
+			DSetAdventure.ReadXml(FileStorage);
 		}
 		public void FillAdventuresByCategory(string Category)
 		{
-			try
-			{
-				DSetAdventure.ReadXml(FileStorage);
-			}
-			catch {}
+			DSetAdventure.Clear();
+			DSetAdventure.ReadXml(FileStorage);
 		}
 		public void CommitData()
 		{
