@@ -104,8 +104,12 @@ namespace NetAdventureBuilder.Tests
 			Assert.Contains("2 packages", browser.Open("Checkout.aspx"));
 
 			string page = browser.Post("btnSendOrder", "Send order");
-			Assert.Contains("<span id=\"lblReferenceNo\">1023</span>", page);
-			Assert.Contains("TrackOrder.aspx?OrderID=1023", page);
+			Assert.Contains("<span id=\"lblReferenceNo\">3456, 1023</span>", page);
+			Assert.Contains("TrackOrder.aspx?OrderID=1023\"", page);
+
+			Browser nothingChosen = new Browser(site);
+			Assert.Contains("0 packages", nothingChosen.Open("Checkout.aspx"));
+			Assert.DoesNotContain("lblReferenceNo", nothingChosen.Post("btnSendOrder", "Send order"));
 		}
 
 		[Fact]

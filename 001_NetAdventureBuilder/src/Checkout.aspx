@@ -11,7 +11,7 @@
 		</asp:Panel>
 		<asp:Panel id="pnlOrderID" runat="server" Visible="False">
 			<p>Your reference number: <asp:Label id="lblReferenceNo" runat="server" /></p>
-			<asp:HyperLink id="HyperLink1" runat="server" NavigateUrl='<%# "TrackOrder.aspx?OrderID=" + lblReferenceNo.Text %>'>Track this order</asp:HyperLink>
+			<asp:HyperLink id="HyperLink1" runat="server" NavigateUrl='<%# "TrackOrder.aspx?OrderID=" + lblReferenceNo.Text.Substring(lblReferenceNo.Text.LastIndexOf(" ") + 1) %>'>Track the last order</asp:HyperLink>
 		</asp:Panel>
 	</form>
 </body>

@@ -27,7 +27,7 @@ using System.Web.UI.HtmlControls;
 		{
 			// Get the list for every user
 			System.Collections.ArrayList al = Session["PackageList"] as System.Collections.ArrayList;
-			Label1.Text = al.Count + " packages";
+			Label1.Text = (al == null ? 0 : al.Count) + " packages";
 		}
 
 		#region Web Form Designer generated code
@@ -63,6 +63,7 @@ using System.Web.UI.HtmlControls;
 			catch 
 			{} 
         
+			if (al == null) return;
 			WSPurchaseOrder ws = new WSPurchaseOrder();
 			ws.Url = wsURL + "/WS/WSPurchaseOrder.asmx";
 			ws.Credentials = System.Net.CredentialCache.DefaultCredentials;
@@ -80,10 +81,11 @@ using System.Web.UI.HtmlControls;
 
 				// Load the package data to retrieve the pricing
 				dl.FillAdventuresByCategory(packID);
-				pi.TotalPrice = dl.DSet.Package.FindByPackageIDLocale(packID, "en-US").Price;
+				pi.TotalPrice = dl.DSet.Package.FindByPackageIDLocale(packID, (string) configurationAppSettings.GetValue("Locale", typeof(string))).Price;
 				pi.UserID = "test";
 
-				lblReferenceNo.Text = ws.placePurchaseOrder(pi);
+				if (lblReferenceNo.Text.Length > 0) lblReferenceNo.Text += ", ";
+				lblReferenceNo.Text += ws.placePurchaseOrder(pi);
 			}
 			
 			// Remove attribute 'PackageList' from Session object
