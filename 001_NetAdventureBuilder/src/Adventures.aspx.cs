@@ -133,13 +133,7 @@ using System.Web.UI.HtmlControls;
 		private string RetrieveLocale()
 		{
 			System.Configuration.AppSettingsReader configurationAppSettings = new System.Configuration.AppSettingsReader();
-			string m_Locale = "";
-			try
-			{
-				m_Locale = ((string) (configurationAppSettings.GetValue("Locale", typeof(string))));
-			}
-			catch 
-			{} 
+			string m_Locale = ((string) (configurationAppSettings.GetValue("Locale", typeof(string))));
 			return m_Locale;
 		}
 

@@ -54,22 +54,16 @@ using System.Web.UI.HtmlControls;
 		private void SendOrder_Click(object sender, EventArgs e)
 		{
 			System.Configuration.AppSettingsReader configurationAppSettings = new System.Configuration.AppSettingsReader();
-			string wsURL = "";
-			try
-			{
-				// Retrieve the WSURL configuration parameter
-				wsURL = ((string) (configurationAppSettings.GetValue("WSURL", typeof(string))));
-			}
-			catch 
-			{} 
+			// Retrieve the WSURL configuration parameter
+			string wsURL = ((string) (configurationAppSettings.GetValue("WSURL", typeof(string))));
         
-			if (al == null) return;
 			WSPurchaseOrder ws = new WSPurchaseOrder();
 			ws.Url = wsURL + "/WS/WSPurchaseOrder.asmx";
 			ws.Credentials = System.Net.CredentialCache.DefaultCredentials;
 
 			// Place the Purchase Order
 			System.Collections.ArrayList al = Session["PackageList"] as System.Collections.ArrayList;
+			if (al == null) return;
 			NetAdventureDL.AdventureDL dl = new NetAdventureDL.AdventureDL();
 			foreach (string packID in al)
 			{

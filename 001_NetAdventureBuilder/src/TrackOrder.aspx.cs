@@ -69,13 +69,7 @@ using System.Web.UI.HtmlControls;
 			this.lblOrderID.Text = HttpUtility.HtmlEncode(TrackingID);
 
 			System.Configuration.AppSettingsReader configurationAppSettings = new System.Configuration.AppSettingsReader();
-			string wsURL = "";
-			try
-			{
-				wsURL = ((string) (configurationAppSettings.GetValue("WSURL", typeof(string))));
-			}
-			catch 
-			{} 
+			string wsURL = ((string) (configurationAppSettings.GetValue("WSURL", typeof(string))));
         
 			WSPurchaseOrder ws = new WSPurchaseOrder();
 			ws.Credentials = System.Net.CredentialCache.DefaultCredentials;
