@@ -65,6 +65,7 @@ using System.Web.UI.HtmlControls;
 			System.Collections.ArrayList al = Session["PackageList"] as System.Collections.ArrayList;
 			if (al == null) return;
 			NetAdventureDL.AdventureDL dl = new NetAdventureDL.AdventureDL();
+			string locale = (string) configurationAppSettings.GetValue("Locale", typeof(string));
 			foreach (string packID in al)
 			{
 				PurchaseInfo pi = new PurchaseInfo();
@@ -75,7 +76,7 @@ using System.Web.UI.HtmlControls;
 
 				// Load the package data to retrieve the pricing
 				dl.FillAdventuresByCategory(packID);
-				pi.TotalPrice = dl.DSet.Package.FindByPackageIDLocale(packID, (string) configurationAppSettings.GetValue("Locale", typeof(string))).Price;
+				pi.TotalPrice = dl.DSet.Package.FindByPackageIDLocale(packID, locale).Price;
 				pi.UserID = "test";
 
 				if (lblReferenceNo.Text.Length > 0) lblReferenceNo.Text += ", ";
