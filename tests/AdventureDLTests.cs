@@ -16,7 +16,7 @@ namespace NetAdventureBuilder.Tests
 		{
 			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			Directory.CreateDirectory(dir);
-			File.Copy(Path.Combine(Site.Root, "001_NetAdventureBuilder/src/storage.xml"), Path.Combine(dir, "storage.xml"));
+			File.Copy(Path.Combine(Site.Root, "NetAdventureBuilder/src/storage.xml"), Path.Combine(dir, "storage.xml"));
 			Environment.CurrentDirectory = dir;
 
 			AdventureDL dl = new AdventureDL();

@@ -21,9 +21,9 @@ namespace NetAdventureBuilder.Tests
 		public Site()
 		{
 			XmlDocument config = new XmlDocument();
-			config.Load(Path.Combine(Root, "001_NetAdventureBuilder/src/Web.config"));
+			config.Load(Path.Combine(Root, "NetAdventureBuilder/src/Web.config"));
 			Url = config.SelectSingleNode("//add[@key='WSURL']/@value").Value;
-			ProcessStartInfo start = new ProcessStartInfo("bash", "001_NetAdventureBuilder/start.sh");
+			ProcessStartInfo start = new ProcessStartInfo("bash", "NetAdventureBuilder/start.sh");
 			start.WorkingDirectory = Root;
 			start.UseShellExecute = false;
 			server = Process.Start(start);
@@ -50,7 +50,7 @@ namespace NetAdventureBuilder.Tests
 
 		static string FindRoot(string dir)
 		{
-			return Directory.Exists(Path.Combine(dir, "001_NetAdventureBuilder")) ? dir : FindRoot(Path.GetDirectoryName(dir.TrimEnd('/')));
+			return Directory.Exists(Path.Combine(dir, "NetAdventureBuilder")) ? dir : FindRoot(Path.GetDirectoryName(dir.TrimEnd('/')));
 		}
 	}
 

@@ -40,7 +40,7 @@ namespace NetAdventureBuilder.Tests
 			string page = new Browser(site).Open("Main.aspx");
 
 			XmlDocument storage = new XmlDocument();
-			storage.Load(Path.Combine(Site.Root, "001_NetAdventureBuilder/src/storage.xml"));
+			storage.Load(Path.Combine(Site.Root, "NetAdventureBuilder/src/storage.xml"));
 			foreach (XmlNode category in storage.SelectNodes("/AdventureSchema/Category/CatID"))
 				Assert.Contains("Adventures.aspx?Category_ID=" + category.InnerText + "\"", page);
 			Assert.Contains("TrackOrder.aspx", page);
