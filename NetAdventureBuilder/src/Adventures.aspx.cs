@@ -133,8 +133,7 @@ using System.Web.UI.HtmlControls;
 		private string RetrieveLocale()
 		{
 			System.Configuration.AppSettingsReader configurationAppSettings = new System.Configuration.AppSettingsReader();
-			string m_Locale = ((string) (configurationAppSettings.GetValue("Locale", typeof(string))));
-			return m_Locale;
+			return (string) configurationAppSettings.GetValue("Locale", typeof(string));
 		}
 
 	}
