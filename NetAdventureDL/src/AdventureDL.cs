@@ -22,7 +22,7 @@ namespace NetAdventureDL
 				StoragePath = ((string) ConfigurationReader.GetValue("StoragePath", typeof(string)));
 			}
 			catch {}
-			FileStorage = Path. Combine (StoragePath, "storage.xml");
+			FileStorage = Path.Combine(StoragePath, "storage.xml");
 		}
 		public void FillCategoryList()
 		{
@@ -36,7 +36,7 @@ namespace NetAdventureDL
 		}
 		public void CommitData()
 		{
-		DSetAdventure.WriteXml(FileStorage);
+			DSetAdventure.WriteXml(FileStorage);
 		}
 	}
 }
