@@ -7,7 +7,7 @@ using NetAdventureDL.DataSets;
 namespace NetAdventureBuilder.Tests
 {
 	/// <summary>
-	/// Job 9: AdventureDL loads and saves the catalogue, here on a copy of storage.xml in the current folder.
+	/// AdventureDL loads and saves the catalogue, here on a copy of storage.xml in the current folder.
 	/// </summary>
 	public class AdventureDLTests
 	{
